@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using Xunit;
 
 namespace MaxNumber
@@ -33,6 +34,40 @@ namespace MaxNumber
         public void SolutionPrintsLargestNumberOfRowsOrColumns(string program, string input, string expected)
         {
             Assert.Equal(expected, Run(program, input).Trim());
+        }
+
+        [Fact]
+        public void GeneratorWritesSameGridForSameSeedInInputFormat()
+        {
+            var grid = Run("Matrix", "", "3", "4", "5", "7");
+            Assert.Equal(grid, Run("Matrix", "", "3", "4", "5", "7"));
+            var lines = grid.Split('\n', StringSplitOptions.RemoveEmptyEntries);
+            Assert.Equal("3 4", lines[0]);
+            Assert.Equal(4, lines.Length);
+            Assert.All(lines.Skip(1), line => Assert.Matches("^[0-5]{4}$", line));
+            var full = Run("Matrix", "", "3", "4", "5", "7", "100").Split('\n').Skip(1);
+            Assert.All(full.Where(line => line != ""), line => Assert.Equal("5555", line));
+        }
+
+        [Fact]
+        public void MatrixRefusesSizeOrDigitOutOfRange()
+        {
+            Assert.Throws<ArgumentException>(() => new Matrix(0, 1, 9, 1));
+            Assert.Throws<ArgumentException>(() => new Matrix(101, 1, 9, 1));
+            Assert.Throws<ArgumentException>(() => new Matrix(1, 0, 9, 1));
+            Assert.Throws<ArgumentException>(() => new Matrix(1, 101, 9, 1));
+            Assert.Throws<ArgumentException>(() => new Matrix(1, 1, -1, 1));
+            Assert.Throws<ArgumentException>(() => new Matrix(1, 1, 10, 1));
+        }
+
+        [Fact]
+        public void FastSolutionAgreesWithSlowOnGeneratedGrids()
+        {
+            for (int seed = 1; seed <= 8; seed++)
+            {
+                var grid = Run("Matrix", "", (seed % 4 + 1).ToString(), (seed * 3 % 4 + 1).ToString(), "9", seed.ToString());
+                Assert.Equal(Run("MaxNumberSlowTelviLio", grid), Run("MaxNumberTelviLio", grid));
+            }
         }
     }
 }
